@@ -144,7 +144,8 @@ namespace NSAS.ModelComp
         {
             Type descriptor = typeof(ReadOnlyAttribute);
             AttributeCollection attrs = TypeDescriptor.GetProperties(this)[propertyName].Attributes;
-            FieldInfo fields = descriptor.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+            FieldInfo fields = descriptor.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance)
+                ?? descriptor.GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fields.SetValue(attrs[descriptor], readOnly);
         }
         /// <summary>
@@ -156,7 +157,8 @@ namespace NSAS.ModelComp
         {
             Type descriptor = typeof(BrowsableAttribute);
             AttributeCollection attrs = TypeDescriptor.GetProperties(this)[propertyName].Attributes;
-            FieldInfo fields = descriptor.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo fields = descriptor.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance)
+                ?? descriptor.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fields.SetValue(attrs[descriptor], visible);
         }
 

@@ -289,7 +289,8 @@ namespace NSAS.ModelComp
         {
             Type descriptor = typeof(ReadOnlyAttribute);
             AttributeCollection attrs = TypeDescriptor.GetProperties(this)[propertyName].Attributes;
-            FieldInfo fields = descriptor.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+            FieldInfo fields = descriptor.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance)
+                ?? descriptor.GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fields.SetValue(attrs[descriptor], readOnly);
         }
 

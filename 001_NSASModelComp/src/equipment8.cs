@@ -1,5 +1,4 @@
 using System;
-using NSAS.Util;
 
 namespace NSAS.ModelComp
 {

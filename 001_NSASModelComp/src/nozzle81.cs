@@ -1,4 +1,3 @@
-using NSAS.Util;
 using System;
 
 namespace NSAS.ModelComp

@@ -105,7 +105,7 @@ namespace NSASInterface
                 try
                 {
                     _serverThread.Start();
-                    LogMessage("Web server started on http://localhost:18080/");
+                    LogMessage(string.Format("Web server started on http://localhost:{0}/", ListenPort));
                 }
                 catch (HttpListenerException ex)
                 {
@@ -127,6 +127,7 @@ namespace NSASInterface
         {
             _httpListener?.Stop();
             _serverThread?.Join();
+            _httpListener = null;
         }
 
         /// <summary>
@@ -139,7 +140,7 @@ namespace NSASInterface
                 // Start is where a port conflict or access denial shows up, not in StartWebServer.
                 _httpListener.Start();
             }
-            catch (HttpListenerException ex)
+            catch (Exception ex) when (ex is HttpListenerException || ex is System.Net.Sockets.SocketException)
             {
                 // Clearing the listener lets StartWebServer build a fresh one on the next port.
                 // This repeats one port higher on each failure, for example 18080, then 18081,
