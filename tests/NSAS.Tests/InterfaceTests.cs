@@ -72,6 +72,22 @@ namespace NSAS.Tests
             return JObject.Parse(Send(WaitForPort(calc), "POST", path, body));
         }
 
+        /// <summary>
+        /// Runs a test against a new instance and stops it afterwards.
+        /// </summary>
+        private static void Serve(Action<CalcInterface> test)
+        {
+            var calc = new CalcInterface();
+            try
+            {
+                test(calc);
+            }
+            finally
+            {
+                calc.StopWebServer();
+            }
+        }
+
         [Fact]
         public void TakenPortMovesToNextAndRestartServesOnNewPort()
         {
@@ -98,8 +114,7 @@ namespace NSAS.Tests
         [Fact]
         public void CalcHandsConcreteModelToCallbackAndReportsErrors()
         {
-            var calc = new CalcInterface();
-            try
+            Serve(calc =>
             {
                 object received = null;
                 string answer = "";
@@ -125,18 +140,13 @@ namespace NSAS.Tests
                 reply = Post(calc, "/Calc", "not json");
                 Assert.Equal(1, (int)reply["Code"]);
                 Assert.Equal("Invalid JSON", (string)reply["Message"]);
-            }
-            finally
-            {
-                calc.StopWebServer();
-            }
+            });
         }
 
         [Fact]
         public void StatusQueryEchoesCallbackAnswer()
         {
-            var calc = new CalcInterface();
-            try
+            Serve(calc =>
             {
                 string answer = "0";
                 calc.SetCalcInterfaceNSAS(request => answer);
@@ -149,18 +159,13 @@ namespace NSAS.Tests
                 reply = Post(calc, "/nozzleParam", "{\"RequestType\":2,\"NSASData\":{\"ModList\":[]}}");
                 Assert.Equal("T9", (string)reply["TaskID"]);
                 Assert.Equal("计算中", (string)reply["Message"]);
-            }
-            finally
-            {
-                calc.StopWebServer();
-            }
+            });
         }
 
         [Fact]
         public void NozzleParamHandsProjectWithConcreteModels()
         {
-            var calc = new CalcInterface();
-            try
+            Serve(calc =>
             {
                 string projectName = null;
                 object[] models = null;
@@ -177,18 +182,13 @@ namespace NSAS.Tests
                 Assert.Equal(450, head.Nozzle.X);
                 Assert.Equal(480, Assert.IsType<Equipment3<Nozzle34>>(models[1]).Nozzle.Dop);
                 Assert.Null(models[2]);
-            }
-            finally
-            {
-                calc.StopWebServer();
-            }
+            });
         }
 
         [Fact]
         public void OtherMethodOrPathIsNotFound()
         {
-            var calc = new CalcInterface();
-            try
+            Serve(calc =>
             {
                 int port = WaitForPort(calc);
                 foreach (var call in new[] { new[] { "GET", "/Calc" }, new[] { "POST", "/other" } })
@@ -201,11 +201,7 @@ namespace NSAS.Tests
                         Assert.Equal("请使用post方法", reader.ReadToEnd());
                     }
                 }
-            }
-            finally
-            {
-                calc.StopWebServer();
-            }
+            });
         }
     }
 }
