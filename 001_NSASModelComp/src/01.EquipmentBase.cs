@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace NSAS.ModelComp
@@ -55,7 +56,7 @@ namespace NSAS.ModelComp
                         Nozzle.ModulePath = cModulePath + "\\Nozzle_" + index.ToString();
                     else
                     {
-                        NewModPath = Nozzle.ModulePath.Substring(Nozzle.ModulePath.LastIndexOf("\\"));
+                        NewModPath = "\\" + Nozzle.ModulePath.Substring(Nozzle.ModulePath.LastIndexOf("\\") + 1);
                         Nozzle.ModulePath = cModulePath + NewModPath;
                     }
                     index++;
@@ -143,7 +144,14 @@ namespace NSAS.ModelComp
         protected void SetPropertyReadOnly(string propertyName, bool readOnly)
         {
             Type descriptor = typeof(ReadOnlyAttribute);
-            AttributeCollection attrs = TypeDescriptor.GetProperties(this)[propertyName].Attributes;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(this)[propertyName];
+            // 属性没有自己的ReadOnly特性时取到的是共享的缺省实例,先给属性换上自己的实例
+            if (property.Attributes[descriptor] == ReadOnlyAttribute.Default)
+            {
+                typeof(MemberDescriptor).GetProperty("AttributeArray", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(property, property.Attributes.Cast<Attribute>().Concat(new[] { new ReadOnlyAttribute(readOnly) }).ToArray(), null);
+            }
+            AttributeCollection attrs = property.Attributes;
             FieldInfo fields = descriptor.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance)
                 ?? descriptor.GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fields.SetValue(attrs[descriptor], readOnly);
@@ -156,7 +164,14 @@ namespace NSAS.ModelComp
         protected void SetPropertyVisibility(string propertyName, bool visible)
         {
             Type descriptor = typeof(BrowsableAttribute);
-            AttributeCollection attrs = TypeDescriptor.GetProperties(this)[propertyName].Attributes;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(this)[propertyName];
+            // 属性没有自己的Browsable特性时取到的是共享的缺省实例,先给属性换上自己的实例
+            if (property.Attributes[descriptor] == BrowsableAttribute.Default)
+            {
+                typeof(MemberDescriptor).GetProperty("AttributeArray", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(property, property.Attributes.Cast<Attribute>().Concat(new[] { new BrowsableAttribute(visible) }).ToArray(), null);
+            }
+            AttributeCollection attrs = property.Attributes;
             FieldInfo fields = descriptor.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance)
                 ?? descriptor.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fields.SetValue(attrs[descriptor], visible);

@@ -281,6 +281,7 @@ namespace NSAS.ModelComp
 
             foreach (Nozzle21 nozzle in NozzleList)
             {
+                nozzle.Equipment = this;
                 nozzle.InitParaValue();
             }
         }

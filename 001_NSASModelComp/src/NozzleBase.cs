@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
 
@@ -288,7 +289,14 @@ namespace NSAS.ModelComp
         protected void SetPropertyReadOnly(string propertyName, bool readOnly)
         {
             Type descriptor = typeof(ReadOnlyAttribute);
-            AttributeCollection attrs = TypeDescriptor.GetProperties(this)[propertyName].Attributes;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(this)[propertyName];
+            // 属性没有自己的ReadOnly特性时取到的是共享的缺省实例,先给属性换上自己的实例
+            if (property.Attributes[descriptor] == ReadOnlyAttribute.Default)
+            {
+                typeof(MemberDescriptor).GetProperty("AttributeArray", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(property, property.Attributes.Cast<Attribute>().Concat(new[] { new ReadOnlyAttribute(readOnly) }).ToArray(), null);
+            }
+            AttributeCollection attrs = property.Attributes;
             FieldInfo fields = descriptor.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance)
                 ?? descriptor.GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fields.SetValue(attrs[descriptor], readOnly);
@@ -306,7 +314,7 @@ namespace NSAS.ModelComp
             }
             if (Math.Abs(CHt) <= 1.00e-05)
             {
-                result[703] = "接管侧倒角尺寸CHt太小";
+                result[703] = (result.ContainsKey(703) ? result[703] + "；" : "") + "接管侧倒角尺寸CHt太小";
             }
             return result;
         }

@@ -145,6 +145,7 @@ namespace NSASInterface
                 // Clearing the listener lets StartWebServer build a fresh one on the next port.
                 // This repeats one port higher on each failure, for example 18080, then 18081,
                 // then 18082, until Start succeeds.
+                _httpListener.Close();
                 _httpListener = null;
                 ListenPort += 1;
                 StartWebServer();
@@ -156,12 +157,13 @@ namespace NSASInterface
             // delays every later request.
             while (_httpListener.IsListening)
             {
+                HttpListenerContext context = null;
                 try
                 { 
-                    var context = _httpListener.GetContext();
+                    context = _httpListener.GetContext();
                     HandleRequest(context);
                 }
-                catch (HttpListenerException)
+                catch (HttpListenerException) when (!_httpListener.IsListening)
                 {
                     // Stop or Close makes GetContext throw HttpListenerException, which is the
                     // normal way out of the loop.
@@ -169,9 +171,11 @@ namespace NSASInterface
                 }
                 catch (Exception ex)
                 {
-                    // Any other failure while handling one request is logged and the loop keeps
+                    // Any other failure while handling one request, such as a client that left
+                    // before the reply, is logged, its response is released and the loop keeps
                     // serving.
                     LogMessage("Error: " + ex.Message);
+                    context?.Response.Abort();
                 }
             }
         }

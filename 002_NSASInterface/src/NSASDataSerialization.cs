@@ -20,6 +20,10 @@ namespace NSASInterface
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
             JObject item = JObject.Load(reader);
             // DataID must be present and numeric in the object itself; the type cannot be chosen
             // without it.

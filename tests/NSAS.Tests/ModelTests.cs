@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
-using System.Xml.Serialization;
 using NSAS;
 using NSAS.ModelComp;
 using Xunit;
@@ -53,6 +53,10 @@ namespace NSAS.Tests
             cylinder.ModulePath = @"D:\new";
             Assert.Equal(@"D:\new\Nozzle_1", cylinder.NozzleList[0].ModulePath);
             Assert.Equal(@"D:\new\N7", cylinder.NozzleList[1].ModulePath);
+
+            cylinder.NozzleList[0].ModulePath = "N5";
+            cylinder.ModulePath = @"E:\top";
+            Assert.Equal(@"E:\top\N5", cylinder.NozzleList[0].ModulePath);
         }
 
         [Fact]
@@ -92,6 +96,8 @@ namespace NSAS.Tests
             nozzle.CH = false;
             Assert.True(nozzle.RFO);
             Assert.True(properties["CHs"].IsReadOnly);
+            Assert.False(properties["RFo"].IsReadOnly);
+            Assert.False(properties["Dot"].IsReadOnly);
 
             nozzle.CH = true;
             Assert.False(nozzle.RFO);
@@ -208,12 +214,24 @@ namespace NSAS.Tests
                     Assert.NotNull(nozzle.WorkingCase);
                 }
 
-                string xmlFile = Path.Combine(folder, "p.xml");
-                using (var stream = File.Create(xmlFile))
+                // A file that holds something other than a project is refused before its objects are built.
+                string otherFile = Path.Combine(folder, "other.sas");
+                using (var stream = File.Create(otherFile))
                 {
-                    new XmlSerializer(typeof(SASProject)).Serialize(stream, project);
+                    new BinaryFormatter().Serialize(stream, new System.Collections.Hashtable());
                 }
-                Assert.Single(SASProject.LoadFromXmlFile(xmlFile));
+                Assert.Throws<SerializationException>(() => SASProject.LoadFromFile(otherFile));
+
+                string xmlFile = Path.Combine(folder, "p.xml");
+                File.WriteAllText(xmlFile, "<ArrayOfKeyValuePairOfStringEquipmentBase xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><KeyValuePairOfStringEquipmentBase><Key>k2</Key>"
+                    + "<Value xsi:type=\"Equipment2\"><NozzleList><NozzleBase xsi:type=\"Nozzle24\"><AliasName>N2</AliasName></NozzleBase></NozzleList><AliasName>H1</AliasName><IsSphere>true</IsSphere></Value>"
+                    + "</KeyValuePairOfStringEquipmentBase></ArrayOfKeyValuePairOfStringEquipmentBase>");
+                var item = Assert.Single(SASProject.LoadFromXmlFile(xmlFile));
+                Assert.Equal("k2", item.Key);
+                Assert.Equal("H1 : 球形封头", item.Value.GetTreeNodeName());
+                NozzleBase headNozzle = Assert.Single(item.Value.NozzleList);
+                Assert.Same(item.Value, headNozzle.Equipment);
+                Assert.Equal("N2 : 球形封头法向接管普通补强", headNozzle.GetTreeNodeName());
             }
             finally
             {
